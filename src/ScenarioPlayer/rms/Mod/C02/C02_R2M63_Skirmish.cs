@@ -1,0 +1,517 @@
+using System.Collections.Generic;
+
+public partial class RMScript : RandomMap
+{
+    public Dictionary<string, TerrainData> terrainList = new Dictionary<string, TerrainData>();
+    public Dictionary<TerrainPickerRegionType, AnimalCollective> animalList = new Dictionary<TerrainPickerRegionType, AnimalCollective>();
+    private Class playerGroupingClass = new Class("player Grouping");
+    private string m_PopupTextResourceBonus = "{61954}";
+    private int m_CurrentCTTriggerIndex = 1001;
+    private int m_CurrentCHTriggerIndex = 1001;
+    private int m_TechStatusActive = 2;
+    private int m_TechStatusObtainable = 1;
+    private int[] m_TechData_Start = { 74, 113, 780, 833, 1916, 1420, 1576, 2364 };
+    private int[,] m_TechData_Age = { { 0, 1, 2 }, { 110, 111, 112 }, { 773, 774, 775 }, { 830, 831, 832 }, { 1917, 1918, 1919 }, { 1483, 1418, 1419 }, { 1573, 1574, 1575 }, { 2365, 2366, 2367 } };
+    private int[,] m_TechData_ChampionAge = { { 0, 1498, 1179 }, { 110, 111, 112 }, { 1777, 1499, 1181 }, { 1757, 1500, 1180 }, { 1917, 1992, 1993 }, { 1483, 1501, 1505 }, { 1744, 1646, 1648 }, { 2365, 2467, 2468 } };
+    private int[,] m_TechData_DummyAge = { { -1, -1, -1 }, { 442, 443, 444 }, { -1, -1, -1 }, { -1, -1, -1 }, { -1, -1, -1 }, { 1484, -1, -1 }, { -1, -1, -1 }, { -1, -1, -1 } };
+    private int _gtCurrentTrackingIndex = 1001;
+    private readonly int _gtLevelsPerTier = 5;
+    private readonly int _gtMaxPlayerLevel = 40;
+    private readonly float[] _gtNuggetHp = {150.0f,180.0f,225.0f,450.0f,700.0f};
+    private readonly float[] _gtNuggetMeleeDps = { 0.18f, 0.18f, 0.27f, 0.55f, 0.70f };
+    private readonly float[] _gtNuggetRangedDps = { 0.15f, 0.15f, 0.27f, 0.55f, 0.70f };
+    private readonly string _gtPlayerTier = "GT_PlayerTier";
+    private readonly int _gtStartingPlayerLevel = 20;
+    private string m_DefaultTerrain = "Greek Inland";
+    private string m_MapSize = "Standard";
+    private string m_MapType = "grass";
+    private int m_PlayerTiles = 24000;
+    private int m_PlayerTilesS = 15000;
+    private int m_PlayerTilesL = 36000;
+    private int m_MapSizeMultiplier = 2;
+    private int m_MapSizeMultiplierS = 1;
+    private int m_MapSizeMultiplierL = 4;
+
+    public void TriggerEffect_ModifyProtounit(int playerID, string strUnit, ModifyProtoUnitFields field, float delta) => this.TriggerEffect_ModifyProtounit(playerID, strUnit, field, delta, "Absolute");
+
+    public void TriggerEffect_ModifyProtounit(int playerID, string strUnit, ModifyProtoUnitFields field, float delta, string strRelativity)
+    {
+      RandomMap.AddTriggerEffect("Modify ProtoUnit");
+      RandomMap.SetTriggerEffectParamInt("PlayerID", playerID, false);
+      RandomMap.SetTriggerEffectParam("ProtoUnit", strUnit, false);
+      RandomMap.SetTriggerEffectParamInt("Field", (int) field, false);
+      RandomMap.SetTriggerEffectParamFloat("Delta", delta, false);
+      RandomMap.SetTriggerEffectParam("Relativity", strRelativity, false);
+    }
+
+    public void TriggerEffect_UnforbidAndEnableUnit(int playerID, string strUnit)
+    {
+      RandomMap.AddTriggerEffect("Unforbid and Enable Unit");
+      RandomMap.SetTriggerEffectParamInt("PlayerID", playerID, false);
+      RandomMap.SetTriggerEffectParam("ProtoUnit", strUnit, false);
+    }
+
+    public void TriggerEffect_SetPlayerDefeated(int playerID)
+    {
+      RandomMap.AddTriggerEffect("Set Player Defeated");
+      RandomMap.SetTriggerEffectParamInt("Player", playerID, false);
+    }
+
+    public void TriggerEffect_PlayerDestroyAllUnits(int playerID)
+    {
+      RandomMap.AddTriggerEffect("Player Destroy All Buildings");
+      RandomMap.SetTriggerEffectParamInt("Player", playerID, false);
+    }
+
+    public void TriggerEffect_PlayerDestroyAllBuildings(int playerID)
+    {
+      RandomMap.AddTriggerEffect("Player Destroy All Buildings");
+      RandomMap.SetTriggerEffectParamInt("Player", playerID, false);
+    }
+
+    public void TriggerEffect_FlareMinimap(
+      int playerID,
+      float duration,
+      string strPos,
+      string strFlashBool)
+    {
+      RandomMap.AddTriggerEffect("Flare Minimap");
+      RandomMap.SetTriggerEffectParamInt("PlayerID", playerID, false);
+      RandomMap.SetTriggerEffectParamFloat("Duration", duration, false);
+      RandomMap.SetTriggerEffectParam("Position", strPos, false);
+      RandomMap.SetTriggerEffectParam("Flash", strFlashBool, false);
+    }
+
+    public void TriggerEffect_FlashUI(
+      string strName,
+      int flashLimit,
+      float colorR,
+      float colorG,
+      float colorB)
+    {
+      RandomMap.AddTriggerEffect("Flash UI");
+      RandomMap.SetTriggerEffectParam("Name", strName, false);
+      RandomMap.SetTriggerEffectParamInt("FlashLimit", flashLimit, false);
+      RandomMap.SetTriggerEffectParamFloat("ColorR", colorR, false);
+      RandomMap.SetTriggerEffectParamFloat("ColorG", colorG, false);
+      RandomMap.SetTriggerEffectParamFloat("ColorB", colorB, false);
+    }
+
+    public void TriggerEffect_CounterAddTimer(
+      string strName,
+      int startTime,
+      int endTime,
+      string strMsg,
+      int eventID)
+    {
+      RandomMap.AddTriggerEffect("Counter:Add Timer");
+      RandomMap.SetTriggerEffectParam("Name", strName, false);
+      RandomMap.SetTriggerEffectParamInt("Start", startTime, false);
+      RandomMap.SetTriggerEffectParamInt("Stop", endTime, false);
+      RandomMap.SetTriggerEffectParam("Msg", strMsg, false);
+      RandomMap.SetTriggerEffectParamInt("Event", eventID, false);
+    }
+
+    public void TriggerEffect_SetLighting(string setName, float fadeTime)
+    {
+      RandomMap.AddTriggerEffect("Set Lighting");
+      RandomMap.SetTriggerEffectParam("SetName", setName, false);
+      RandomMap.SetTriggerEffectParamFloat("FadeTime", fadeTime, false);
+    }
+
+    public void TriggerEffect_ArmyBuildBuilding(
+      int armyPlayerID,
+      int armyID,
+      string strUnit,
+      string strPos)
+    {
+      RandomMap.AddTriggerEffect("Army Build Building");
+      RandomMap.SetTriggerEffectParamArmy("SrcArmy", armyPlayerID, armyID, false);
+      RandomMap.SetTriggerEffectParam("ProtoUnit", strUnit, false);
+      RandomMap.SetTriggerEffectParam("DstPoint", strPos, false);
+    }
+
+    public void TriggerEffect_ArmyFlash(int armyPlayerID, int armyID, float duration)
+    {
+      RandomMap.AddTriggerEffect("Army Flash");
+      RandomMap.SetTriggerEffectParamArmy("SrcArmy", armyPlayerID, armyID, false);
+      RandomMap.SetTriggerEffectParamFloat("Duration", duration, false);
+    }
+
+    public void TriggerEffect_ArmyConvert(int armyPlayerID, int armyID, int playerIDConvert)
+    {
+      RandomMap.AddTriggerEffect("Army Convert");
+      RandomMap.SetTriggerEffectParamArmy("SrcArmy", armyPlayerID, armyID, false);
+      RandomMap.SetTriggerEffectParamInt("PlayerID", playerIDConvert, false);
+    }
+
+    public void TriggerEffect_ArmyMove(
+      int armyPlayerID,
+      int armyID,
+      string strDestPos,
+      string strBoolAttackMove)
+    {
+      RandomMap.AddTriggerEffect("Army Move");
+      RandomMap.SetTriggerEffectParamArmy("SrcArmy", armyPlayerID, armyID, false);
+      RandomMap.SetTriggerEffectParam("DstPoint", strDestPos, false);
+      RandomMap.SetTriggerEffectParam("AttackMove", strBoolAttackMove, false);
+    }
+
+    public void TriggerEffect_ArmyMove(
+      int armyPlayerID,
+      int armyID,
+      string strDestPos,
+      string strBoolAttackMove,
+      int eventID)
+    {
+      RandomMap.AddTriggerEffect("Army Move");
+      RandomMap.SetTriggerEffectParamArmy("SrcArmy", armyPlayerID, armyID, false);
+      RandomMap.SetTriggerEffectParam("DstPoint", strDestPos, false);
+      RandomMap.SetTriggerEffectParam("AttackMove", strBoolAttackMove, false);
+      RandomMap.SetTriggerEffectParamInt("EventID", eventID, false);
+    }
+
+    public void TriggerEffect_ArmyDeploy(
+      int armyPlayerID,
+      int armyID,
+      string strUnit,
+      string strPos,
+      int count,
+      string strBoolClear)
+    {
+      this.TriggerEffect_ArmyDeploy(armyPlayerID, armyID, strUnit, strPos, count, 0, strBoolClear);
+    }
+
+    public void TriggerEffect_ArmyDeploy(
+      int armyPlayerID,
+      int armyID,
+      string strUnit,
+      string strPos,
+      int count,
+      int heading,
+      string strBoolClear)
+    {
+      RandomMap.AddTriggerEffect("Army Deploy");
+      RandomMap.SetTriggerEffectParamArmy("SrcArmy", armyPlayerID, armyID, false);
+      RandomMap.SetTriggerEffectParam("ProtoName", strUnit, false);
+      RandomMap.SetTriggerEffectParam("Location", strPos, false);
+      RandomMap.SetTriggerEffectParamInt("Count", count, false);
+      RandomMap.SetTriggerEffectParamInt("Heading", heading, false);
+      RandomMap.SetTriggerEffectParam("Clear", strBoolClear, false);
+    }
+
+    public void TriggerEffect_ArmySetStance(int armyPlayerID, int armyID, string stanceStr)
+    {
+      RandomMap.AddTriggerEffect("Army Set Stance");
+      RandomMap.SetTriggerEffectParamArmy("SrcArmy", armyPlayerID, armyID, false);
+      RandomMap.SetTriggerEffectParam("Stance", stanceStr, false);
+    }
+
+    public void TriggerEffect_Diplomacy(int player1ID, string strStatus, int player2ID)
+    {
+      RandomMap.AddTriggerEffect("Diplomacy");
+      RandomMap.SetTriggerEffectParamInt("Player1", player1ID, false);
+      RandomMap.SetTriggerEffectParam("Status", strStatus, false);
+      RandomMap.SetTriggerEffectParamInt("Player2", player2ID, false);
+    }
+
+    public void TriggerEffect_DiplomacyOneWay(int player1ID, string strStatus, int player2ID)
+    {
+      RandomMap.AddTriggerEffect("Diplomacy One Way");
+      RandomMap.SetTriggerEffectParamInt("Player1", player1ID, false);
+      RandomMap.SetTriggerEffectParam("Status", strStatus, false);
+      RandomMap.SetTriggerEffectParamInt("Player2", player2ID, false);
+    }
+
+    public void TriggerEffect_GrantResources(int playerID, string strResource, int amount)
+    {
+      RandomMap.AddTriggerEffect("Grant Resources");
+      RandomMap.SetTriggerEffectParamInt("PlayerID", playerID, false);
+      RandomMap.SetTriggerEffectParam("ResName", strResource, false);
+      RandomMap.SetTriggerEffectParamInt("Amount", amount, false);
+    }
+
+    public void TriggerEffect_RevealerCreate(
+      int playerID,
+      string strRevealerName,
+      string strPos,
+      float distLOS,
+      string strBoolBlackmapOnly)
+    {
+      RandomMap.AddTriggerEffect("Revealer : Create");
+      RandomMap.SetTriggerEffectParamInt("PlayerID", playerID, false);
+      RandomMap.SetTriggerEffectParam("RevealerName", strRevealerName, false);
+      RandomMap.SetTriggerEffectParam("RevealerLoc", strPos, false);
+      RandomMap.SetTriggerEffectParamFloat("RevealerLOS", distLOS, false);
+      RandomMap.SetTriggerEffectParam("BlackmapOnly", strBoolBlackmapOnly, false);
+    }
+
+    public void TriggerEffect_RevealerSetActiveState(string strRevealerName, string strBool)
+    {
+      RandomMap.AddTriggerEffect("Revealer : Set Active State");
+      RandomMap.SetTriggerEffectParam("RevealerName", strRevealerName, false);
+      RandomMap.SetTriggerEffectParam("ActiveState", strBool, false);
+    }
+
+    public void TriggerEffect_AIFunc(int playerID, string strFuncName, int parameter)
+    {
+      RandomMap.AddTriggerEffect("AI Func");
+      RandomMap.SetTriggerEffectParamInt("PlayerID", playerID, false);
+      RandomMap.SetTriggerEffectParam("FnName", strFuncName, false);
+      RandomMap.SetTriggerEffectParamInt("Parameter", parameter, false);
+    }
+
+    public void TriggerEffect_UnitCreateMulti(
+      int playerID,
+      string strUnit,
+      string strPos,
+      int count,
+      int heading)
+    {
+      RandomMap.AddTriggerEffect("Unit Create Multi");
+      RandomMap.SetTriggerEffectParamInt("PlayerID", playerID, false);
+      RandomMap.SetTriggerEffectParam("ProtoName", strUnit, false);
+      RandomMap.SetTriggerEffectParam("Location", strPos, false);
+      RandomMap.SetTriggerEffectParamInt("Count", count, false);
+      RandomMap.SetTriggerEffectParamInt("Heading", heading, false);
+    }
+
+    public void TriggerEffect_UnitCreate(int playerID, string strUnit, string strPos)
+    {
+      RandomMap.AddTriggerEffect("Unit Create");
+      RandomMap.SetTriggerEffectParamInt("PlayerID", playerID, false);
+      RandomMap.SetTriggerEffectParam("ProtoName", strUnit, false);
+      RandomMap.SetTriggerEffectParam("Location", strPos, false);
+    }
+
+    public void TriggerEffect_SetTechStatus(int playerID, int techID, int statusToSet)
+    {
+      RandomMap.AddTriggerEffect("Set Tech Status");
+      RandomMap.SetTriggerEffectParamInt("PlayerID", playerID, false);
+      RandomMap.SetTriggerEffectParamInt("TechID", techID, false);
+      RandomMap.SetTriggerEffectParamInt("Status", statusToSet, false);
+    }
+
+    public void TriggerEffect_FireEvent(int triggerID)
+    {
+      RandomMap.AddTriggerEffect("Fire Event");
+      RandomMap.SetTriggerEffectParamInt("EventID", triggerID, false);
+    }
+
+    public void TriggerEffect_RenderFogBlackMap(string boolShowFog, string boolShowBlackMap)
+    {
+      RandomMap.AddTriggerEffect("Render Fog/Black Map");
+      RandomMap.SetTriggerEffectParam("Fog", boolShowFog, false);
+      RandomMap.SetTriggerEffectParam("Black", boolShowBlackMap, false);
+    }
+
+    public void TriggerEffect_PlaySoundSet(string strSetName)
+    {
+      RandomMap.AddTriggerEffect("Play SoundSet");
+      RandomMap.SetTriggerEffectParam("SetName", strSetName, false);
+    }
+
+    public void TriggerEffect_AttachEffect(int unitID, string filename)
+    {
+      RandomMap.AddTriggerEffect("Attach Effect");
+      RandomMap.SetTriggerEffectParamUnit("SrcObject", unitID, false);
+      RandomMap.SetTriggerEffectParam("Filename", filename, false);
+    }
+
+    public override void Main()
+    {
+      this.UtilsGT_PreInit();
+      RandomMap.SetStatusText("", 0.01f);
+      this.m_MapSize = RandomMap.VariableGet("mapSize", this.m_MapSize);
+      if (string.Compare(this.m_MapSize, "Small", true) == 0)
+      {
+        this.m_PlayerTiles = this.m_PlayerTilesS;
+        this.m_MapSizeMultiplier = this.m_MapSizeMultiplierS;
+      }
+      else if (string.Compare(this.m_MapSize, "Large", true) == 0)
+      {
+        this.m_PlayerTiles = this.m_PlayerTilesL;
+        this.m_MapSizeMultiplier = this.m_MapSizeMultiplierL;
+      }
+      int sizeGridPercent = (int) (2.0 * System.Math.Sqrt((double) this.m_PlayerTiles));
+      RandomMap.Info("Map size=" + sizeGridPercent + "m x " + sizeGridPercent + "m");
+      RandomMap.SetMapSize((float) sizeGridPercent, (float) sizeGridPercent);
+      this.GetTerrain(this.m_DefaultTerrain);
+      RandomMap.SetMapElevationParameters(ElevationType.ElevationNone, 0.02f, 7, 0.5f, 8f);
+      RandomMap.InitializeAsLandWithMix(this.baseMix, 5f, 0.0f);
+      RandomMap.SetMapType(this.m_MapType);
+      RandomMap.SetStatusText("", 0.1f);
+      Class class1 = new Class("player");
+      Class avoidCliff = new Class("classCliff");
+      Class avoidForest = new Class("forest");
+      Class objectType = new Class("questTargets");
+      ClassDistanceConstraint distanceConstraint1 = new ClassDistanceConstraint("avoid all", Class.All, 2f);
+      ClassDistanceConstraint distanceConstraint2 = new ClassDistanceConstraint("keep away from the player", class1, 10f);
+      new ClassDistanceConstraint("keep away from the player long", class1, 60f);
+      new ClassDistanceConstraint("keep away from the player medium", class1, 25f);
+      ClassDistanceConstraint distanceConstraint3 = new ClassDistanceConstraint("avoid forest", avoidForest, 5f);
+      TypeDistanceConstraint distanceConstraint4 = new TypeDistanceConstraint("forest", "resource", 4f);
+      ClassDistanceConstraint distanceConstraint5 = new ClassDistanceConstraint("forest vs forest", avoidForest, 30f);
+      TypeDistanceConstraint distanceConstraint6 = new TypeDistanceConstraint("gold vs gold", "MineGold", 60f);
+      TypeDistanceConstraint distanceConstraint7 = new TypeDistanceConstraint("stone vs stone", "MineStone", 60f);
+      TypeDistanceConstraint distanceConstraint8 = new TypeDistanceConstraint("deer vs deer", this.huntableType, 40f);
+      TypeDistanceConstraint distanceConstraint9 = new TypeDistanceConstraint("deer vs gold", "gold", 5f);
+      distanceConstraint9.SetBufferDistance(10f);
+      TypeDistanceConstraint distanceConstraint10 = new TypeDistanceConstraint("deer vs stone", "stone", 5f);
+      distanceConstraint10.SetBufferDistance(10f);
+      TypeDistanceConstraint distanceConstraint11 = new TypeDistanceConstraint("deer vs tree", "tree", 6f);
+      distanceConstraint11.SetBufferDistance(10f);
+      TypeDistanceConstraint distanceConstraint12 = new TypeDistanceConstraint("predator vs predator", this.predatorType, 80f);
+      ClassDistanceConstraint distanceConstraint13 = new ClassDistanceConstraint("predator vs forest", avoidForest, 10f);
+      TypeDistanceConstraint distanceConstraint14 = new TypeDistanceConstraint("dangerous vs dangerous", this.dangerousType, 60f);
+      ClassDistanceConstraint distanceConstraint15 = new ClassDistanceConstraint("dangerous vs forest", avoidForest, 10f);
+      TypeDistanceConstraint distanceConstraint16 = new TypeDistanceConstraint("berry vs berry", "BerryBush", 40f);
+      ClassDistanceConstraint distanceConstraint17 = new ClassDistanceConstraint("quest target constraint", objectType, 15f);
+      ClassDistanceConstraint distanceConstraint18 = new ClassDistanceConstraint("quest target constraint far", objectType, 30f);
+      RandomMap.SetStatusText("", 0.3f);
+      RandomMap.SetPlacementTeam(0);
+      RandomMap.SetPlacementSection(0.57f, 0.68f);
+      RandomMap.PlacePlayersCircular(0.38f, 0.38f, 0.0f);
+      this.CreatePlayerAreas(class1, 100, false);
+      RandomMap.SetStatusText("", 0.4f);
+      Area area1 = new Area("Quest_Area_A");
+      area1.SetQuest(true);
+      area1.SetSize(RandomMap.AreaTilesToFraction(400), RandomMap.AreaTilesToFraction(400));
+      area1.SetLocation(0.8f, 0.8f);
+      area1.SetCoherence(1f);
+      area1.Build();
+      Area area2 = new Area("Quest_Area_B");
+      area2.SetQuest(true);
+      area2.SetSize(RandomMap.AreaTilesToFraction(400), RandomMap.AreaTilesToFraction(400));
+      area2.SetLocation(0.45f, 0.77f);
+      area2.SetCoherence(1f);
+      area2.Build();
+      Area area3 = new Area("Quest_Area_C");
+      area3.SetQuest(true);
+      area3.SetSize(RandomMap.AreaTilesToFraction(400), RandomMap.AreaTilesToFraction(400));
+      area3.SetLocation(0.65f, 0.65f);
+      area3.SetCoherence(1f);
+      area3.Build();
+      Area area4 = new Area("Quest_Area_D");
+      area4.SetQuest(true);
+      area4.SetSize(RandomMap.AreaTilesToFraction(400), RandomMap.AreaTilesToFraction(400));
+      area4.SetLocation(0.77f, 0.45f);
+      area4.SetCoherence(1f);
+      area4.Build();
+      Area area5 = new Area("Quest_Area_E");
+      area5.SetQuest(true);
+      area5.SetSize(RandomMap.AreaTilesToFraction(400), RandomMap.AreaTilesToFraction(400));
+      area5.SetLocation(0.5f, 0.5f);
+      area5.SetCoherence(1f);
+      area5.Build();
+      this.PlaceExternalObjects(objectType, 0.0f);
+      this.UtilsGT_Init();
+      RandomMap.SetStatusText("", 0.5f);
+      int num2 = 7 * this.m_MapSizeMultiplier;
+      for (int index = 0; index < num2; ++index)
+      {
+        Area area6 = new Area("forest" + index);
+        area6.SetWarnFailure(false);
+        area6.SetSize(RandomMap.AreaTilesToFraction(100), RandomMap.AreaTilesToFraction(300));
+        area6.SetForestType(this.forestType);
+        area6.SetForestDensity(1f);
+        area6.SetForestClumpiness(0.0f);
+        area6.SetForestUnderbrush(0.0f);
+        area6.SetMinBlobs(2);
+        area6.SetMaxBlobs(4);
+        area6.SetMinBlobDistance(5f);
+        area6.SetMaxBlobDistance(15f);
+        area6.SetCoherence(0.5f);
+        area6.SetSmoothDistance(10);
+        area6.AddToClass(avoidForest);
+        area6.AddConstraint((Constraint) distanceConstraint1);
+        area6.AddConstraint((Constraint) distanceConstraint5);
+        area6.AddConstraint((Constraint) distanceConstraint4);
+        area6.AddConstraint((Constraint) distanceConstraint17);
+        if (!area6.Build())
+        {
+          ++this.m_FailCount;
+          if (this.m_FailCount >= 5)
+            break;
+        }
+        else
+          this.m_FailCount = 0;
+      }
+      RandomMap.SetStatusText("", 0.7f);
+      int numObjects1 = 5 * this.m_MapSizeMultiplier;
+      ObjectDef objectDef1 = new ObjectDef("GoldMine");
+      objectDef1.AddItem("MineGold", 1, 0.0f);
+      objectDef1.SetMinDistance(0.0f);
+      objectDef1.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
+      objectDef1.AddConstraint((Constraint) distanceConstraint1);
+      objectDef1.AddConstraint((Constraint) distanceConstraint6);
+      objectDef1.AddConstraint((Constraint) distanceConstraint17);
+      objectDef1.PlaceAtLoc(0, 0.5f, 0.5f, numObjects1);
+      int count1 = 5 * this.m_MapSizeMultiplier;
+      ObjectDef objectDef2 = new ObjectDef("StoneMine");
+      objectDef2.AddItem("MineStone", 1, 0.0f);
+      objectDef2.SetMinDistance(0.0f);
+      objectDef2.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
+      objectDef2.AddConstraint((Constraint) distanceConstraint1);
+      objectDef2.AddConstraint((Constraint) distanceConstraint7);
+      objectDef2.AddConstraint((Constraint) distanceConstraint17);
+      objectDef2.PlaceAtLoc(0, 0.5f, 0.5f, count1);
+      RandomMap.SetStatusText("", 0.8f);
+      int num3 = RandomMap.RandInt(6, 8);
+      for (int index = 1; index < 7 * this.m_MapSizeMultiplier; ++index)
+      {
+        RMScript.GenericHuntingArea genericHuntingArea = new RMScript.GenericHuntingArea(this.region, this.huntableType, num3);
+        genericHuntingArea.MainArea.AddConstraint((Constraint) distanceConstraint17);
+        genericHuntingArea.MainArea.AddConstraint((Constraint) distanceConstraint8);
+        genericHuntingArea.MainArea.AddConstraint((Constraint) distanceConstraint9);
+        genericHuntingArea.MainArea.AddConstraint((Constraint) distanceConstraint10);
+        genericHuntingArea.MainArea.AddConstraint((Constraint) distanceConstraint11);
+        genericHuntingArea.Place();
+      }
+      RandomMap.SetStatusText("", 0.83f);
+      ObjectDef objectDef3 = new ObjectDef("predator");
+      int numObjects2 = RandomMap.RandInt(1, this.suggestedPredatorNum);
+      objectDef3.AddItem(this.predatorType, numObjects2, 4f);
+      objectDef3.SetMinDistance(0.0f);
+      objectDef3.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
+      objectDef3.AddConstraint((Constraint) distanceConstraint1);
+      objectDef3.AddConstraint((Constraint) distanceConstraint12);
+      objectDef3.AddConstraint((Constraint) distanceConstraint13);
+      objectDef3.AddConstraint((Constraint) distanceConstraint18);
+      objectDef3.PlaceAtLoc(0, 0.5f, 0.5f, 2 * this.m_MapSizeMultiplier);
+      RandomMap.SetStatusText("", 0.86f);
+      ObjectDef objectDef4 = new ObjectDef("dangerous");
+      objectDef4.AddItem(this.dangerousType, this.suggestedDangerousTypeNum, 4f);
+      objectDef4.SetMinDistance(0.0f);
+      objectDef4.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
+      objectDef4.AddConstraint((Constraint) distanceConstraint1);
+      objectDef4.AddConstraint((Constraint) distanceConstraint14);
+      objectDef4.AddConstraint((Constraint) distanceConstraint15);
+      objectDef4.AddConstraint((Constraint) distanceConstraint17);
+      for (int index = 1; index < 3 * this.m_MapSizeMultiplier; ++index)
+        objectDef4.PlaceAtLoc(0, 0.5f, 0.5f, 1);
+      RandomMap.SetStatusText("", 0.89f);
+      ObjectDef objectDef5 = new ObjectDef("BerryBush");
+      int num5 = 3 * this.m_MapSizeMultiplier;
+      objectDef5.AddItem("BerryBush", 4, 3f);
+      objectDef5.SetMinDistance(0.0f);
+      objectDef5.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
+      objectDef5.AddConstraint((Constraint) distanceConstraint1);
+      objectDef5.AddConstraint((Constraint) distanceConstraint3);
+      objectDef5.AddConstraint((Constraint) distanceConstraint16);
+      objectDef5.AddConstraint((Constraint) distanceConstraint2);
+      objectDef5.AddConstraint((Constraint) distanceConstraint17);
+      objectDef5.PlaceAtLoc(0, 0.5f, 0.5f, num5);
+      RandomMap.SetStatusText("", 0.92f);
+      ObjectDef objectDef6 = new ObjectDef("straggler tree");
+      objectDef6.AddItem(this.stragglerTreeType, 2, 4f);
+      objectDef6.AddItem(this.grassBladesType, 3, 4f);
+      objectDef6.SetMinDistance(0.0f);
+      objectDef6.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
+      objectDef6.AddConstraint((Constraint) distanceConstraint1);
+      objectDef6.AddConstraint((Constraint) distanceConstraint17);
+      objectDef6.PlaceAtLoc(0, 0.5f, 0.5f, 35 * this.m_MapSizeMultiplier);
+      RandomMap.SetStatusText("", 0.98f);
+      this.GenerateNuggets(m_MapSize, class1, objectType, avoidCliff, false);
+    }
+}
