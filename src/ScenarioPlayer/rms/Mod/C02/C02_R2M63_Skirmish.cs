@@ -59,7 +59,7 @@ public partial class RMScript : RandomMap
 
     public void TriggerEffect_PlayerDestroyAllUnits(int playerID)
     {
-      RandomMap.AddTriggerEffect("Player Destroy All Buildings");
+      RandomMap.AddTriggerEffect("Player Destroy All Units");
       RandomMap.SetTriggerEffectParamInt("Player", playerID, false);
     }
 

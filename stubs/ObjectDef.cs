@@ -1,0 +1,37 @@
+// Stand-in for the game engine's object definition: placing it records its items, the count and where.
+using System;
+using System.Collections.Generic;
+
+public class ObjectDef
+{
+    private string name;
+    private List<string> items = new List<string>();
+    private List<string> settings = new List<string>();
+
+    public ObjectDef(string name)
+    {
+      this.name = name;
+    }
+
+    private void Set(FormattableString setting) => this.settings.Add(FormattableString.Invariant(setting));
+
+    public void AddItem(string type, int count, float clusterDistance) => this.items.Add(FormattableString.Invariant($"{type} x{count} within {clusterDistance} m"));
+
+    public void SetMinDistance(float distance) => this.Set($"min distance {distance}");
+
+    public void SetMaxDistance(float distance) => this.Set($"max distance {distance}");
+
+    public void AddToClass(Class objectClass) => this.Set($"class {objectClass}");
+
+    public void AddConstraint(Constraint constraint) => this.Set($"constraint {constraint}");
+
+    public void PlaceAtLoc(int playerID, float x, float z, int count) => this.Place(playerID, count, $"at {x:0.###},{z:0.###}");
+
+    public void PlaceInArea(int playerID, string areaName, int count)
+    {
+      Area area = Area.Built[areaName];
+      this.Place(playerID, count, $"in {areaName} at {area.X:0.###},{area.Z:0.###}");
+    }
+
+    private void Place(int playerID, int count, FormattableString where) => RandomMap.Write($"Object {this.name} x{count} for player {playerID} {FormattableString.Invariant(where)}: {string.Join(", ", this.items)}; {string.Join(", ", this.settings)}");
+}
