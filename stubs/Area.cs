@@ -8,16 +8,16 @@ public class Area
     internal static Dictionary<string, Area> Built = new Dictionary<string, Area>();
     internal float X;
     internal float Z;
-    private string name;
-    private bool located;
-    private List<string> settings = new List<string>();
+    private string m_Name;
+    private bool m_Located;
+    private List<string> m_Settings = new List<string>();
 
     public Area(string name)
     {
-      this.name = name;
+      this.m_Name = name;
     }
 
-    private void Set(FormattableString setting) => this.settings.Add(FormattableString.Invariant(setting));
+    private void Set(FormattableString setting) => this.m_Settings.Add(FormattableString.Invariant(setting));
 
     public void SetQuest(bool quest) => this.Set($"quest {quest}");
 
@@ -27,7 +27,7 @@ public class Area
     {
       this.X = x;
       this.Z = z;
-      this.located = true;
+      this.m_Located = true;
     }
 
     public void SetLocationPlayer(int playerID)
@@ -64,10 +64,10 @@ public class Area
 
     public bool Build()
     {
-      if (!this.located)
+      if (!this.m_Located)
         this.SetLocation(RandomMap.RandFloat(), RandomMap.RandFloat());
-      Area.Built[this.name] = this;
-      RandomMap.Write($"Area {this.name} at {this.X:0.###},{this.Z:0.###}: {string.Join(", ", this.settings)}");
+      Area.Built[this.m_Name] = this;
+      RandomMap.Write($"Area {this.m_Name} at {this.X:0.###},{this.Z:0.###}: {string.Join(", ", this.m_Settings)}");
       return true;
     }
 }

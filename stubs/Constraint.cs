@@ -4,33 +4,33 @@ using System;
 public class Class
 {
     public static Class All = new Class("all");
-    private string name;
+    private string m_Name;
 
     public Class(string name)
     {
-      this.name = name;
+      this.m_Name = name;
     }
 
-    public override string ToString() => this.name;
+    public override string ToString() => this.m_Name;
 }
 
 public abstract class Constraint
 {
-    private string name;
-    private string target;
-    private float distance;
-    private float bufferDistance;
+    private string m_Name;
+    private string m_Target;
+    private float m_Distance;
+    private float m_BufferDistance;
 
     protected Constraint(string name, string target, float distance)
     {
-      this.name = name;
-      this.target = target;
-      this.distance = distance;
+      this.m_Name = name;
+      this.m_Target = target;
+      this.m_Distance = distance;
     }
 
-    public void SetBufferDistance(float distance) => this.bufferDistance = distance;
+    public void SetBufferDistance(float distance) => this.m_BufferDistance = distance;
 
-    public override string ToString() => FormattableString.Invariant($"{this.name} ({this.target} {this.distance} m{(this.bufferDistance > 0f ? $", buffer {this.bufferDistance} m" : "")})");
+    public override string ToString() => FormattableString.Invariant($"{this.m_Name} ({this.m_Target} {this.m_Distance} m{(this.m_BufferDistance > 0f ? $", buffer {this.m_BufferDistance} m" : "")})");
 }
 
 public class ClassDistanceConstraint : Constraint

@@ -4,18 +4,18 @@ using System.Collections.Generic;
 
 public class ObjectDef
 {
-    private string name;
-    private List<string> items = new List<string>();
-    private List<string> settings = new List<string>();
+    private string m_Name;
+    private List<string> m_Items = new List<string>();
+    private List<string> m_Settings = new List<string>();
 
     public ObjectDef(string name)
     {
-      this.name = name;
+      this.m_Name = name;
     }
 
-    private void Set(FormattableString setting) => this.settings.Add(FormattableString.Invariant(setting));
+    private void Set(FormattableString setting) => this.m_Settings.Add(FormattableString.Invariant(setting));
 
-    public void AddItem(string type, int count, float clusterDistance) => this.items.Add(FormattableString.Invariant($"{type} x{count} within {clusterDistance} m"));
+    public void AddItem(string type, int count, float clusterDistance) => this.m_Items.Add(FormattableString.Invariant($"{type} x{count} within {clusterDistance} m"));
 
     public void SetMinDistance(float distance) => this.Set($"min distance {distance}");
 
@@ -33,5 +33,5 @@ public class ObjectDef
       this.Place(playerID, count, $"in {areaName} at {area.X:0.###},{area.Z:0.###}");
     }
 
-    private void Place(int playerID, int count, FormattableString where) => RandomMap.Write($"Object {this.name} x{count} for player {playerID} {FormattableString.Invariant(where)}: {string.Join(", ", this.items)}; {string.Join(", ", this.settings)}");
+    private void Place(int playerID, int count, FormattableString where) => RandomMap.Write($"Object {this.m_Name} x{count} for player {playerID} {FormattableString.Invariant(where)}: {string.Join(", ", this.m_Items)}; {string.Join(", ", this.m_Settings)}");
 }

@@ -20,13 +20,13 @@ public abstract class RandomMap
 {
     public static List<string> Record = new List<string>();
     public static string Status = "";
-    private static Dictionary<string, string> variables = new Dictionary<string, string>();
-    private static List<float[]> players = new List<float[]>();
-    private static Random random = new Random(0);
-    private static float mapWidth;
-    private static float mapHeight;
-    private static float sectionFrom;
-    private static float sectionTo = 1f;
+    private static Dictionary<string, string> m_Variables = new Dictionary<string, string>();
+    private static List<float[]> m_Players = new List<float[]>();
+    private static Random m_Random = new Random(0);
+    private static float m_MapWidth;
+    private static float m_MapHeight;
+    private static float m_SectionFrom;
+    private static float m_SectionTo = 1f;
 
     public abstract void Main();
 
@@ -34,30 +34,30 @@ public abstract class RandomMap
     {
       RandomMap.Record.Clear();
       RandomMap.Status = "";
-      RandomMap.variables.Clear();
-      RandomMap.players.Clear();
-      RandomMap.sectionFrom = 0f;
-      RandomMap.sectionTo = 1f;
+      RandomMap.m_Variables.Clear();
+      RandomMap.m_Players.Clear();
+      RandomMap.m_SectionFrom = 0f;
+      RandomMap.m_SectionTo = 1f;
       Area.Built.Clear();
       foreach (string nameValue in nameValues)
       {
         string[] pair = nameValue.Split('=', 2);
-        RandomMap.variables[pair[0]] = pair[1];
+        RandomMap.m_Variables[pair[0]] = pair[1];
       }
-      RandomMap.random = new Random(int.Parse(RandomMap.VariableGet("seed", "0")));
+      RandomMap.m_Random = new Random(int.Parse(RandomMap.VariableGet("seed", "0")));
     }
 
     internal static void Write(FormattableString line) => RandomMap.Record.Add(FormattableString.Invariant(line));
 
-    internal static float RandFloat() => (float) RandomMap.random.NextDouble();
+    internal static float RandFloat() => (float) RandomMap.m_Random.NextDouble();
 
-    internal static float[] PlayerLocation(int playerID) => RandomMap.players[playerID - 1];
+    internal static float[] PlayerLocation(int playerID) => RandomMap.m_Players[playerID - 1];
 
-    public static string VariableGet(string name, string defaultValue) => RandomMap.variables.TryGetValue(name, out string value) ? value : defaultValue;
+    public static string VariableGet(string name, string defaultValue) => RandomMap.m_Variables.TryGetValue(name, out string value) ? value : defaultValue;
 
     public static void VariableSet(string name, string value)
     {
-      RandomMap.variables[name] = value;
+      RandomMap.m_Variables[name] = value;
       RandomMap.Write($"Variable {name}={value}");
     }
 
@@ -67,8 +67,8 @@ public abstract class RandomMap
 
     public static void SetMapSize(float width, float height)
     {
-      RandomMap.mapWidth = width;
-      RandomMap.mapHeight = height;
+      RandomMap.m_MapWidth = width;
+      RandomMap.m_MapHeight = height;
       RandomMap.Write($"Map size {width} m x {height} m");
     }
 
@@ -82,8 +82,8 @@ public abstract class RandomMap
 
     public static void SetPlacementSection(float from, float to)
     {
-      RandomMap.sectionFrom = from;
-      RandomMap.sectionTo = to;
+      RandomMap.m_SectionFrom = from;
+      RandomMap.m_SectionTo = to;
     }
 
     public static int GetNumberPlayers() => int.Parse(RandomMap.VariableGet("players", "2"));
@@ -93,20 +93,20 @@ public abstract class RandomMap
       int count = RandomMap.GetNumberPlayers();
       for (int index = 0; index < count; ++index)
       {
-        double angle = 2.0 * Math.PI * (RandomMap.sectionFrom + (RandomMap.sectionTo - RandomMap.sectionFrom) * (index + 0.5) / count);
-        double scale = 1.0 + variance * (2.0 * RandomMap.random.NextDouble() - 1.0);
+        double angle = 2.0 * Math.PI * (RandomMap.m_SectionFrom + (RandomMap.m_SectionTo - RandomMap.m_SectionFrom) * (index + 0.5) / count);
+        double scale = 1.0 + variance * (2.0 * RandomMap.m_Random.NextDouble() - 1.0);
         float x = (float) (0.5 + radiusX * scale * Math.Cos(angle));
         float z = (float) (0.5 + radiusZ * scale * Math.Sin(angle));
-        RandomMap.players.Add(new[] { x, z });
+        RandomMap.m_Players.Add(new[] { x, z });
         RandomMap.Write($"Player {index + 1} at {x:0.###},{z:0.###}");
       }
     }
 
-    public static float AreaTilesToFraction(int tiles) => tiles / (RandomMap.mapWidth / 2f * (RandomMap.mapHeight / 2f));
+    public static float AreaTilesToFraction(int tiles) => tiles / (RandomMap.m_MapWidth / 2f * (RandomMap.m_MapHeight / 2f));
 
-    public static float XFractionToMeters(float fraction) => fraction * RandomMap.mapWidth;
+    public static float XFractionToMeters(float fraction) => fraction * RandomMap.m_MapWidth;
 
-    public static int RandInt(int min, int max) => RandomMap.random.Next(min, max + 1);
+    public static int RandInt(int min, int max) => RandomMap.m_Random.Next(min, max + 1);
 
     public static void AddTriggerEffect(string name) => RandomMap.Write($"Effect {name}:");
 
