@@ -29,9 +29,9 @@ public partial class RMScript
       objectDef.AddItem(this.m_NuggetGuardianType, 1, 4f);
       objectDef.SetMinDistance(0.0f);
       objectDef.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
-      objectDef.AddConstraint((Constraint) new ClassDistanceConstraint("nugget vs player", playerClass, 40f));
-      objectDef.AddConstraint((Constraint) new ClassDistanceConstraint("nugget vs quest target", questClass, 15f));
-      objectDef.AddConstraint((Constraint) new ClassDistanceConstraint("nugget vs cliff", cliffClass, 10f));
+      objectDef.AddConstraint(new ClassDistanceConstraint("nugget vs player", playerClass, 40f));
+      objectDef.AddConstraint(new ClassDistanceConstraint("nugget vs quest target", questClass, 15f));
+      objectDef.AddConstraint(new ClassDistanceConstraint("nugget vs cliff", cliffClass, 10f));
       objectDef.PlaceAtLoc(0, 0.5f, 0.5f, numNuggets);
     }
 }

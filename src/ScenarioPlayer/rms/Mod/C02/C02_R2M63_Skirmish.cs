@@ -333,9 +333,9 @@ public partial class RMScript : RandomMap
         this.m_PlayerTiles = this.m_PlayerTilesL;
         this.m_MapSizeMultiplier = this.m_MapSizeMultiplierL;
       }
-      int sizeGridPercent = (int) (2.0 * System.Math.Sqrt((double) this.m_PlayerTiles));
+      int sizeGridPercent = (int) (2.0 * System.Math.Sqrt(this.m_PlayerTiles));
       RandomMap.Info("Map size=" + sizeGridPercent + "m x " + sizeGridPercent + "m");
-      RandomMap.SetMapSize((float) sizeGridPercent, (float) sizeGridPercent);
+      RandomMap.SetMapSize(sizeGridPercent, sizeGridPercent);
       this.GetTerrain(this.m_DefaultTerrain);
       RandomMap.SetMapElevationParameters(ElevationType.ElevationNone, 0.02f, 7, 0.5f, 8f);
       RandomMap.InitializeAsLandWithMix(this.baseMix, 5f, 0.0f);
@@ -424,10 +424,10 @@ public partial class RMScript : RandomMap
         area6.SetCoherence(0.5f);
         area6.SetSmoothDistance(10);
         area6.AddToClass(avoidForest);
-        area6.AddConstraint((Constraint) distanceConstraint1);
-        area6.AddConstraint((Constraint) distanceConstraint5);
-        area6.AddConstraint((Constraint) distanceConstraint4);
-        area6.AddConstraint((Constraint) distanceConstraint17);
+        area6.AddConstraint(distanceConstraint1);
+        area6.AddConstraint(distanceConstraint5);
+        area6.AddConstraint(distanceConstraint4);
+        area6.AddConstraint(distanceConstraint17);
         if (!area6.Build())
         {
           ++this.m_FailCount;
@@ -443,29 +443,29 @@ public partial class RMScript : RandomMap
       objectDef1.AddItem("MineGold", 1, 0.0f);
       objectDef1.SetMinDistance(0.0f);
       objectDef1.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
-      objectDef1.AddConstraint((Constraint) distanceConstraint1);
-      objectDef1.AddConstraint((Constraint) distanceConstraint6);
-      objectDef1.AddConstraint((Constraint) distanceConstraint17);
+      objectDef1.AddConstraint(distanceConstraint1);
+      objectDef1.AddConstraint(distanceConstraint6);
+      objectDef1.AddConstraint(distanceConstraint17);
       objectDef1.PlaceAtLoc(0, 0.5f, 0.5f, numObjects1);
       int count1 = 5 * this.m_MapSizeMultiplier;
       ObjectDef objectDef2 = new ObjectDef("StoneMine");
       objectDef2.AddItem("MineStone", 1, 0.0f);
       objectDef2.SetMinDistance(0.0f);
       objectDef2.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
-      objectDef2.AddConstraint((Constraint) distanceConstraint1);
-      objectDef2.AddConstraint((Constraint) distanceConstraint7);
-      objectDef2.AddConstraint((Constraint) distanceConstraint17);
+      objectDef2.AddConstraint(distanceConstraint1);
+      objectDef2.AddConstraint(distanceConstraint7);
+      objectDef2.AddConstraint(distanceConstraint17);
       objectDef2.PlaceAtLoc(0, 0.5f, 0.5f, count1);
       RandomMap.SetStatusText("", 0.8f);
       int num3 = RandomMap.RandInt(6, 8);
       for (int index = 1; index < 7 * this.m_MapSizeMultiplier; ++index)
       {
-        RMScript.GenericHuntingArea genericHuntingArea = new RMScript.GenericHuntingArea(this.region, this.huntableType, num3);
-        genericHuntingArea.MainArea.AddConstraint((Constraint) distanceConstraint17);
-        genericHuntingArea.MainArea.AddConstraint((Constraint) distanceConstraint8);
-        genericHuntingArea.MainArea.AddConstraint((Constraint) distanceConstraint9);
-        genericHuntingArea.MainArea.AddConstraint((Constraint) distanceConstraint10);
-        genericHuntingArea.MainArea.AddConstraint((Constraint) distanceConstraint11);
+        GenericHuntingArea genericHuntingArea = new GenericHuntingArea(this.region, this.huntableType, num3);
+        genericHuntingArea.MainArea.AddConstraint(distanceConstraint17);
+        genericHuntingArea.MainArea.AddConstraint(distanceConstraint8);
+        genericHuntingArea.MainArea.AddConstraint(distanceConstraint9);
+        genericHuntingArea.MainArea.AddConstraint(distanceConstraint10);
+        genericHuntingArea.MainArea.AddConstraint(distanceConstraint11);
         genericHuntingArea.Place();
       }
       RandomMap.SetStatusText("", 0.83f);
@@ -474,20 +474,20 @@ public partial class RMScript : RandomMap
       objectDef3.AddItem(this.predatorType, numObjects2, 4f);
       objectDef3.SetMinDistance(0.0f);
       objectDef3.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
-      objectDef3.AddConstraint((Constraint) distanceConstraint1);
-      objectDef3.AddConstraint((Constraint) distanceConstraint12);
-      objectDef3.AddConstraint((Constraint) distanceConstraint13);
-      objectDef3.AddConstraint((Constraint) distanceConstraint18);
+      objectDef3.AddConstraint(distanceConstraint1);
+      objectDef3.AddConstraint(distanceConstraint12);
+      objectDef3.AddConstraint(distanceConstraint13);
+      objectDef3.AddConstraint(distanceConstraint18);
       objectDef3.PlaceAtLoc(0, 0.5f, 0.5f, 2 * this.m_MapSizeMultiplier);
       RandomMap.SetStatusText("", 0.86f);
       ObjectDef objectDef4 = new ObjectDef("dangerous");
       objectDef4.AddItem(this.dangerousType, this.suggestedDangerousTypeNum, 4f);
       objectDef4.SetMinDistance(0.0f);
       objectDef4.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
-      objectDef4.AddConstraint((Constraint) distanceConstraint1);
-      objectDef4.AddConstraint((Constraint) distanceConstraint14);
-      objectDef4.AddConstraint((Constraint) distanceConstraint15);
-      objectDef4.AddConstraint((Constraint) distanceConstraint17);
+      objectDef4.AddConstraint(distanceConstraint1);
+      objectDef4.AddConstraint(distanceConstraint14);
+      objectDef4.AddConstraint(distanceConstraint15);
+      objectDef4.AddConstraint(distanceConstraint17);
       for (int index = 1; index < 3 * this.m_MapSizeMultiplier; ++index)
         objectDef4.PlaceAtLoc(0, 0.5f, 0.5f, 1);
       RandomMap.SetStatusText("", 0.89f);
@@ -496,11 +496,11 @@ public partial class RMScript : RandomMap
       objectDef5.AddItem("BerryBush", 4, 3f);
       objectDef5.SetMinDistance(0.0f);
       objectDef5.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
-      objectDef5.AddConstraint((Constraint) distanceConstraint1);
-      objectDef5.AddConstraint((Constraint) distanceConstraint3);
-      objectDef5.AddConstraint((Constraint) distanceConstraint16);
-      objectDef5.AddConstraint((Constraint) distanceConstraint2);
-      objectDef5.AddConstraint((Constraint) distanceConstraint17);
+      objectDef5.AddConstraint(distanceConstraint1);
+      objectDef5.AddConstraint(distanceConstraint3);
+      objectDef5.AddConstraint(distanceConstraint16);
+      objectDef5.AddConstraint(distanceConstraint2);
+      objectDef5.AddConstraint(distanceConstraint17);
       objectDef5.PlaceAtLoc(0, 0.5f, 0.5f, num5);
       RandomMap.SetStatusText("", 0.92f);
       ObjectDef objectDef6 = new ObjectDef("straggler tree");
@@ -508,8 +508,8 @@ public partial class RMScript : RandomMap
       objectDef6.AddItem(this.grassBladesType, 3, 4f);
       objectDef6.SetMinDistance(0.0f);
       objectDef6.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
-      objectDef6.AddConstraint((Constraint) distanceConstraint1);
-      objectDef6.AddConstraint((Constraint) distanceConstraint17);
+      objectDef6.AddConstraint(distanceConstraint1);
+      objectDef6.AddConstraint(distanceConstraint17);
       objectDef6.PlaceAtLoc(0, 0.5f, 0.5f, 35 * this.m_MapSizeMultiplier);
       RandomMap.SetStatusText("", 0.98f);
       this.GenerateNuggets(m_MapSize, class1, objectType, avoidCliff, false);
