@@ -333,25 +333,25 @@ public partial class RMScript : RandomMap
         this.m_PlayerTiles = this.m_PlayerTilesL;
         this.m_MapSizeMultiplier = this.m_MapSizeMultiplierL;
       }
-      int sizeGridPercent = (int) (2.0 * System.Math.Sqrt(this.m_PlayerTiles));
-      RandomMap.Info("Map size=" + sizeGridPercent + "m x " + sizeGridPercent + "m");
-      RandomMap.SetMapSize(sizeGridPercent, sizeGridPercent);
+      int sizeMeters = (int) (2.0 * System.Math.Sqrt(this.m_PlayerTiles));
+      RandomMap.Info("Map size=" + sizeMeters + "m x " + sizeMeters + "m");
+      RandomMap.SetMapSize(sizeMeters, sizeMeters);
       this.GetTerrain(this.m_DefaultTerrain);
       RandomMap.SetMapElevationParameters(ElevationType.ElevationNone, 0.02f, 7, 0.5f, 8f);
       RandomMap.InitializeAsLandWithMix(this.baseMix, 5f, 0.0f);
       RandomMap.SetMapType(this.m_MapType);
       RandomMap.SetStatusText("", 0.1f);
-      Class class1 = new Class("player");
-      Class avoidCliff = new Class("classCliff");
-      Class avoidForest = new Class("forest");
-      Class objectType = new Class("questTargets");
+      Class playerClass = new Class("player");
+      Class cliffClass = new Class("classCliff");
+      Class forestClass = new Class("forest");
+      Class questTargetClass = new Class("questTargets");
       ClassDistanceConstraint distanceConstraint1 = new ClassDistanceConstraint("avoid all", Class.All, 2f);
-      ClassDistanceConstraint distanceConstraint2 = new ClassDistanceConstraint("keep away from the player", class1, 10f);
-      new ClassDistanceConstraint("keep away from the player long", class1, 60f);
-      new ClassDistanceConstraint("keep away from the player medium", class1, 25f);
-      ClassDistanceConstraint distanceConstraint3 = new ClassDistanceConstraint("avoid forest", avoidForest, 5f);
+      ClassDistanceConstraint distanceConstraint2 = new ClassDistanceConstraint("keep away from the player", playerClass, 10f);
+      new ClassDistanceConstraint("keep away from the player long", playerClass, 60f);
+      new ClassDistanceConstraint("keep away from the player medium", playerClass, 25f);
+      ClassDistanceConstraint distanceConstraint3 = new ClassDistanceConstraint("avoid forest", forestClass, 5f);
       TypeDistanceConstraint distanceConstraint4 = new TypeDistanceConstraint("forest", "resource", 4f);
-      ClassDistanceConstraint distanceConstraint5 = new ClassDistanceConstraint("forest vs forest", avoidForest, 30f);
+      ClassDistanceConstraint distanceConstraint5 = new ClassDistanceConstraint("forest vs forest", forestClass, 30f);
       TypeDistanceConstraint distanceConstraint6 = new TypeDistanceConstraint("gold vs gold", "MineGold", 60f);
       TypeDistanceConstraint distanceConstraint7 = new TypeDistanceConstraint("stone vs stone", "MineStone", 60f);
       TypeDistanceConstraint distanceConstraint8 = new TypeDistanceConstraint("deer vs deer", this.huntableType, 40f);
@@ -362,17 +362,17 @@ public partial class RMScript : RandomMap
       TypeDistanceConstraint distanceConstraint11 = new TypeDistanceConstraint("deer vs tree", "tree", 6f);
       distanceConstraint11.SetBufferDistance(10f);
       TypeDistanceConstraint distanceConstraint12 = new TypeDistanceConstraint("predator vs predator", this.predatorType, 80f);
-      ClassDistanceConstraint distanceConstraint13 = new ClassDistanceConstraint("predator vs forest", avoidForest, 10f);
+      ClassDistanceConstraint distanceConstraint13 = new ClassDistanceConstraint("predator vs forest", forestClass, 10f);
       TypeDistanceConstraint distanceConstraint14 = new TypeDistanceConstraint("dangerous vs dangerous", this.dangerousType, 60f);
-      ClassDistanceConstraint distanceConstraint15 = new ClassDistanceConstraint("dangerous vs forest", avoidForest, 10f);
+      ClassDistanceConstraint distanceConstraint15 = new ClassDistanceConstraint("dangerous vs forest", forestClass, 10f);
       TypeDistanceConstraint distanceConstraint16 = new TypeDistanceConstraint("berry vs berry", "BerryBush", 40f);
-      ClassDistanceConstraint distanceConstraint17 = new ClassDistanceConstraint("quest target constraint", objectType, 15f);
-      ClassDistanceConstraint distanceConstraint18 = new ClassDistanceConstraint("quest target constraint far", objectType, 30f);
+      ClassDistanceConstraint distanceConstraint17 = new ClassDistanceConstraint("quest target constraint", questTargetClass, 15f);
+      ClassDistanceConstraint distanceConstraint18 = new ClassDistanceConstraint("quest target constraint far", questTargetClass, 30f);
       RandomMap.SetStatusText("", 0.3f);
       RandomMap.SetPlacementTeam(0);
       RandomMap.SetPlacementSection(0.57f, 0.68f);
       RandomMap.PlacePlayersCircular(0.38f, 0.38f, 0.0f);
-      this.CreatePlayerAreas(class1, 100, false);
+      this.CreatePlayerAreas(playerClass, 100, false);
       RandomMap.SetStatusText("", 0.4f);
       Area area1 = new Area("Quest_Area_A");
       area1.SetQuest(true);
@@ -404,7 +404,7 @@ public partial class RMScript : RandomMap
       area5.SetLocation(0.5f, 0.5f);
       area5.SetCoherence(1f);
       area5.Build();
-      this.PlaceExternalObjects(objectType, 0.0f);
+      this.PlaceExternalObjects(questTargetClass, 0.0f);
       this.UtilsGT_Init();
       RandomMap.SetStatusText("", 0.5f);
       int num2 = 7 * this.m_MapSizeMultiplier;
@@ -423,7 +423,7 @@ public partial class RMScript : RandomMap
         area6.SetMaxBlobDistance(15f);
         area6.SetCoherence(0.5f);
         area6.SetSmoothDistance(10);
-        area6.AddToClass(avoidForest);
+        area6.AddToClass(forestClass);
         area6.AddConstraint(distanceConstraint1);
         area6.AddConstraint(distanceConstraint5);
         area6.AddConstraint(distanceConstraint4);
@@ -512,6 +512,6 @@ public partial class RMScript : RandomMap
       objectDef6.AddConstraint(distanceConstraint17);
       objectDef6.PlaceAtLoc(0, 0.5f, 0.5f, 35 * this.m_MapSizeMultiplier);
       RandomMap.SetStatusText("", 0.98f);
-      this.GenerateNuggets(m_MapSize, class1, objectType, avoidCliff, false);
+      this.GenerateNuggets(this.m_MapSize, playerClass, questTargetClass, cliffClass, false);
     }
 }
